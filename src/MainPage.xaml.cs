@@ -18,9 +18,10 @@ namespace ColorHelper
 
         private void convertRGB2HexButton_Click(object sender, RoutedEventArgs e)
         {
-            // Each box must hold one to three characters, which is the number of digits in a value
-            // from 0 to 255. Empty boxes are rejected here before any parse.
-            if (R2Hex.Text.Length <= 3 && R2Hex.Text.Length > 0 && G2Hex.Text.Length <= 3 && G2Hex.Text.Length > 0 && B2Hex.Text.Length <= 3 && B2Hex.Text.Length > 0)
+            // Each box must hold one to three characters and read as a whole number from 0 to 255;
+            // anything else, an empty box included, shows the message.
+            if (R2Hex.Text.Length <= 3 && R2Hex.Text.Length > 0 && G2Hex.Text.Length <= 3 && G2Hex.Text.Length > 0 && B2Hex.Text.Length <= 3 && B2Hex.Text.Length > 0
+                && byte.TryParse(R2Hex.Text, out _) && byte.TryParse(G2Hex.Text, out _) && byte.TryParse(B2Hex.Text, out _))
             {
                 Hex2Hex.Text = RBG2Hex(int.Parse(R2Hex.Text), int.Parse(G2Hex.Text), int.Parse(B2Hex.Text));
                 // The swatch is drawn with alpha 255, so it is fully opaque.
@@ -80,9 +81,9 @@ namespace ColorHelper
                 }
                 catch (Exception ex)
                 {
-                    // Only a FormatException, such as a non-hex character, shows a message. Any
-                    // other exception is caught without one.
-                    if (ex is FormatException)
+                    // A non-hex character (FormatException) or a minus sign in a pair (ArgumentException)
+                    // shows a message.
+                    if (ex is FormatException || ex is ArgumentException)
                     {
                         MessageBox.Show("Please enter a valid hexadecimal color.");
                     }

@@ -87,6 +87,12 @@ namespace ColorHelper.Tests
             {
                 Type("R2Hex", "");
                 Tap(1);
+                Type("G2Hex", "1");
+                Type("B2Hex", "1");
+                Type("R2Hex", "abc");
+                Tap(1);
+                Type("R2Hex", "256");
+                Tap(1);
                 Type("hex2RGBBox", "GG0000");
                 Tap(2);
                 Type("hex2RGBBox", "FF80");
@@ -96,16 +102,11 @@ namespace ColorHelper.Tests
             {
                 Console.SetOut(console);
             }
-            Assert.Equal(new[] { "MessageBox: Please enter a valid RGB Color.", "MessageBox: Please enter a valid hexadecimal color.", "MessageBox: Enter a hexa with 6 digits." },
+            string rgb = "MessageBox: Please enter a valid RGB Color.";
+            Assert.Equal(new[] { rgb, rgb, rgb, "MessageBox: Please enter a valid hexadecimal color.", "MessageBox: Enter a hexa with 6 digits." },
                 output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
             Assert.Equal("", Text("Hex2Hex") + Text("hex2R"));
             Assert.Null(((Rectangle)page.FindName("rectangleHex2RGB")).Fill);
-
-            // The app lets a non-number go, and so closes.
-            Type("R2Hex", "abc");
-            Type("G2Hex", "1");
-            Type("B2Hex", "1");
-            Assert.Throws<FormatException>(() => Tap(1));
         }
     }
 }
