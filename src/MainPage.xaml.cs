@@ -23,7 +23,7 @@ namespace ColorHelper
             if (R2Hex.Text.Length <= 3 && R2Hex.Text.Length > 0 && G2Hex.Text.Length <= 3 && G2Hex.Text.Length > 0 && B2Hex.Text.Length <= 3 && B2Hex.Text.Length > 0
                 && byte.TryParse(R2Hex.Text, out _) && byte.TryParse(G2Hex.Text, out _) && byte.TryParse(B2Hex.Text, out _))
             {
-                Hex2Hex.Text = RBG2Hex(int.Parse(R2Hex.Text), int.Parse(G2Hex.Text), int.Parse(B2Hex.Text));
+                Hex2Hex.Text = RGB2Hex(int.Parse(R2Hex.Text), int.Parse(G2Hex.Text), int.Parse(B2Hex.Text));
                 // The swatch is drawn with alpha 255, so it is fully opaque.
                 rectangleRGB2Hex.Fill = new SolidColorBrush(Color.FromArgb(255, (byte)int.Parse(R2Hex.Text), (byte)int.Parse(G2Hex.Text), (byte)int.Parse(B2Hex.Text)));
             }
@@ -34,7 +34,7 @@ namespace ColorHelper
         }
 
 
-        private string RBG2Hex(int r, int g, int b)
+        private string RGB2Hex(int r, int g, int b)
         {
             string hexR = decimal2Hex(r);
             string hexG = decimal2Hex(g);
