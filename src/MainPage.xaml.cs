@@ -47,9 +47,7 @@ namespace ColorHelper
         {
             // The "X2" format gives uppercase hex padded to at least two digits: 10 gives "0A" and
             // 255 gives "FF".
-            string ret = decimalNumber.ToString("X2");
-
-            return ret;
+            return decimalNumber.ToString("X2");
         }
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
