@@ -43,9 +43,9 @@ namespace System.Windows.Markup
                 }
                 else if (attribute.Name.Namespace == XNamespace.None && !attribute.Value.StartsWith("{"))
                 {
-                    EventInfo handled = type.GetEvent(attribute.Name.LocalName);
-                    if (handled != null)
-                        handled.AddEventHandler(target, Delegate.CreateDelegate(handled.EventHandlerType, component, attribute.Value));
+                    EventInfo eventInfo = type.GetEvent(attribute.Name.LocalName);
+                    if (eventInfo != null)
+                        eventInfo.AddEventHandler(target, Delegate.CreateDelegate(eventInfo.EventHandlerType, component, attribute.Value));
                     else
                         type.GetProperty(attribute.Name.LocalName)?.SetValue(target, attribute.Value);
                 }
