@@ -21,11 +21,11 @@ namespace ColorHelper
             // Each box must hold one to three characters and read as a whole number from 0 to 255;
             // anything else, an empty box included, shows the message.
             if (R2Hex.Text.Length <= 3 && R2Hex.Text.Length > 0 && G2Hex.Text.Length <= 3 && G2Hex.Text.Length > 0 && B2Hex.Text.Length <= 3 && B2Hex.Text.Length > 0
-                && byte.TryParse(R2Hex.Text, out _) && byte.TryParse(G2Hex.Text, out _) && byte.TryParse(B2Hex.Text, out _))
+                && byte.TryParse(R2Hex.Text, out byte r) && byte.TryParse(G2Hex.Text, out byte g) && byte.TryParse(B2Hex.Text, out byte b))
             {
-                Hex2Hex.Text = RGB2Hex(int.Parse(R2Hex.Text), int.Parse(G2Hex.Text), int.Parse(B2Hex.Text));
+                Hex2Hex.Text = RGB2Hex(r, g, b);
                 // The swatch is drawn with alpha 255, so it is fully opaque.
-                rectangleRGB2Hex.Fill = new SolidColorBrush(Color.FromArgb(255, (byte)int.Parse(R2Hex.Text), (byte)int.Parse(G2Hex.Text), (byte)int.Parse(B2Hex.Text)));
+                rectangleRGB2Hex.Fill = new SolidColorBrush(Color.FromArgb(255, r, g, b));
             }
             else
             {
